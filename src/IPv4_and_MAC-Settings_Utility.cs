@@ -1,0 +1,45 @@
+namespace NetToolkit {
+    
+    
+    public sealed partial class StatusIndicatorView : System.Windows.Controls.UserControl {
+        
+        /// <summary>
+        /// InitializeComponent creates the four gray indicator ellipses.
+        /// </summary>
+        public StatusIndicatorView() {
+            InitializeComponent();
+        }
+    }
+}
+
+
+namespace NetToolkit {
+    
+    
+    public sealed class MainApplication : System.Windows.Application {
+        
+        public MainApplication() {
+        }
+    }
+}
+
+namespace NetToolkit {
+    
+    
+    public sealed partial class RichTextDocumentView : System.Windows.Controls.UserControl {
+        
+        public RichTextDocumentView() {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Replaces the empty document's selection with the RTF read from the stream's current
+        /// position; an empty or non-RTF stream makes Load throw, leaving no view.
+        /// </summary>
+        public RichTextDocumentView(string label, System.IO.MemoryStream memorystream) {
+            InitializeComponent();
+            RtfContentBox.Selection.Load(memorystream, System.Windows.DataFormats.Rtf);
+            TitleLabel.Content = label;
+        }
+    }
+}
