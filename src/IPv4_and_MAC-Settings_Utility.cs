@@ -20,6 +20,11 @@ namespace NetToolkit {
         
         public MainApplication() {
         }
+
+        [System.STAThread]
+        public static void Main() {
+            new MainApplication().Run(new MainWindow());
+        }
     }
 }
 
