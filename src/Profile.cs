@@ -1,0 +1,71 @@
+using System;
+
+namespace IPv4_and_MAC_Settings
+{
+	/// <summary>A named set of the form's settings for one adapter, kept in the profile file.</summary>
+	[Serializable]
+	public sealed class Profile
+	{
+		string name;
+		string network;
+		int ipMode;
+		int dnsMode;
+		int wifiMode;
+		string ip;
+		string subnet;
+		string gw;
+		string pdns;
+		string adns;
+		string wpaKey;
+
+		public Profile(string name, string network, int ipMode, int dnsMode, int wifiMode, string ip, string subnet, string gw, string pdns, string adns, string wpaKey)
+		{
+			this.name = name;
+			this.network = network;
+			this.ipMode = ipMode;
+			this.dnsMode = dnsMode;
+			this.wifiMode = wifiMode;
+			this.ip = ip;
+			this.subnet = subnet;
+			this.gw = gw;
+			this.pdns = pdns;
+			this.adns = adns;
+			this.wpaKey = wpaKey;
+		}
+		public string GetProfileName()
+		{
+			return name;
+		}
+		public void ReadAllSettings(out string name, out string network, out int ipMode, out int dnsMode, out int wifiMode, out string ip, out string subnet, out string gw, out string pdns, out string adns, out string wpaKey)
+		{
+			name = this.name;
+			network = this.network;
+			ipMode = this.ipMode;
+			dnsMode = this.dnsMode;
+			wifiMode = this.wifiMode;
+			ip = this.ip;
+			subnet = this.subnet;
+			gw = this.gw;
+			pdns = this.pdns;
+			adns = this.adns;
+			wpaKey = this.wpaKey;
+		}
+		//The modes are named as MainWindow.SetModes shows them on the form.
+		public string BuildSummary()
+		{
+			string ipText = "Unchanged";
+			if (ipMode == 1) {ipText = string.Concat("Static, ", ip, ", mask ", subnet, ", gateway ", gw);
+			} else if (ipMode == 2) {ipText = "DHCP";}
+
+			string dnsText = string.Concat("Manual, ", pdns, ", ", adns);
+			if (dnsMode == 1) {dnsText = "Automatic";
+			} else if (dnsMode == 2) {dnsText = "DHCP";}
+
+			string macText = "Unchanged";
+			if (wifiMode == 1) {macText = string.Concat("Custom, ", wpaKey);
+			} else if (wifiMode == 2) {macText = "Original";}
+
+			return string.Concat("IP address: ", ipText, Environment.NewLine, "DNS: ", dnsText, Environment.NewLine, "MAC address: ", macText);
+		}
+	}
+}
