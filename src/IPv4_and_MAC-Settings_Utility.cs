@@ -48,3 +48,32 @@ namespace NetToolkit {
         }
     }
 }
+
+namespace NetToolkit {
+    
+    
+    public sealed partial class InputDialog : System.Windows.Controls.UserControl {
+        
+        public event System.EventHandler OkClicked;
+        
+        public event System.EventHandler CancelClicked;
+        
+        public InputDialog(string question, string title) {
+            InitializeComponent();
+            QuestionText.Text = question;
+            TitleText.Text = title;
+        }
+        
+        public string InputText {
+            get { return InputBox.Text; }
+        }
+        
+        private void OkButton_Click(object sender, System.Windows.RoutedEventArgs e) {
+            OkClicked?.Invoke(this, System.EventArgs.Empty);
+        }
+        
+        private void CancelButton_Click(object sender, System.Windows.RoutedEventArgs e) {
+            CancelClicked?.Invoke(this, System.EventArgs.Empty);
+        }
+    }
+}
