@@ -495,9 +495,9 @@ namespace NetToolkit
 				return;
 			}
 			profileCombo.SelectedIndex = -1;
-			ipStaticRadio.IsChecked = true;
+			ipDhcpRadio.IsChecked = true;
 			dnsAutomaticRadio.IsChecked = true;
-			wpaKeyRadio.IsChecked = true;
+			wepKeyRadio.IsChecked = true;
 			ipAddressBox.Text = "";
 			subnetMaskBox.Text = "";
 			wpaKeyBox.Text = "";
