@@ -291,10 +291,14 @@ namespace NetToolkit
 				{
 					stream = File.Open(file, FileMode.Open);
 					BinaryFormatter formatter = new BinaryFormatter();
+					formatter.Binder = new IPv4_and_MAC_Settings.ProfileFileBinder();
 					profiles = (List<IPv4_and_MAC_Settings.Profile>)formatter.Deserialize(stream);
 					stream.Close();
 				}
-				catch (Exception) {}
+				catch (Exception) {
+					if (stream != null) {stream.Close();}
+					throw;
+				}
 			}
 		}
 		private void PopulateProfileCombo() 

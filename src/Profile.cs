@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
 
 namespace IPv4_and_MAC_Settings
 {
@@ -66,6 +68,18 @@ namespace IPv4_and_MAC_Settings
 			} else if (wifiMode == 2) {macText = "Original";}
 
 			return string.Concat("IP address: ", ipText, Environment.NewLine, "DNS: ", dnsText, Environment.NewLine, "MAC address: ", macText);
+		}
+	}
+
+	/// <summary>Lets the profile file's BinaryFormatter make only the profile list and its profiles.</summary>
+	public sealed class ProfileFileBinder : SerializationBinder
+	{
+		public override Type BindToType(string assemblyName, string typeName)
+		{
+			foreach (Type type in new Type[] { typeof(List<Profile>), typeof(Profile), typeof(Profile[]) }) {
+				if (typeName == type.FullName) {return type;}
+			}
+			throw new SerializationException(string.Concat("The profile file holds a ", typeName, ", which is not a profile."));
 		}
 	}
 }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using IPv4_and_MAC_Settings;
 using Xunit;
@@ -29,7 +30,7 @@ namespace NetToolkit.Tests
 				}
 				List<Profile> loaded;
 				using (Stream stream = File.Open(file, FileMode.Open)) {
-					loaded = (List<Profile>)new BinaryFormatter().Deserialize(stream);
+					loaded = (List<Profile>)new BinaryFormatter { Binder = new ProfileFileBinder() }.Deserialize(stream);
 				}
 
 				Assert.Equal(2, loaded.Count);
@@ -48,6 +49,16 @@ namespace NetToolkit.Tests
 			finally
 			{
 				File.Delete(file);
+			}
+		}
+
+		[Fact]
+		public void AProfileFileHoldingOtherObjectsIsRefused()
+		{
+			using (MemoryStream stream = new MemoryStream()) {
+				new BinaryFormatter().Serialize(stream, new List<string> { "Office" });
+				stream.Position = 0;
+				Assert.Throws<SerializationException>(() => new BinaryFormatter { Binder = new ProfileFileBinder() }.Deserialize(stream));
 			}
 		}
 
