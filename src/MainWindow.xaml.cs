@@ -278,7 +278,10 @@ namespace NetToolkit
 				new BinaryFormatter().Serialize(stream, profiles);
 				stream.Close();
 			}
-			catch (Exception) {}
+			catch (Exception) {
+				if (stream != null) {stream.Close();}
+				MessageBoxResult res = MessageBox.Show(this, "The profiles could not be saved.", "Profiles", MessageBoxButton.OK, MessageBoxImage.Error);
+			}
 		}
 		//Read from binary file
 		private void LoadProfiles() 
