@@ -25,6 +25,7 @@ namespace NetToolkit
 		bool isInputDialogOpen = false;
 		List<NetworkInterface> adapters;
 		string pendingProfileName = "";
+		int renameIndex = -1;
 		string profilePath = "";
 		//***********Declaration End***************
 
@@ -380,6 +381,7 @@ namespace NetToolkit
 				mainGrid.Children.Remove(inputDialog);
 				isInputDialogOpen = false;
 				inputDialog = null;
+				renameIndex = -1;
 			}
 		}
 		private void Box_okclicked(object sender, EventArgs e) {
@@ -392,6 +394,10 @@ namespace NetToolkit
 				mainGrid.Children.Remove(inputDialog);
 				isInputDialogOpen = false;
 				inputDialog = null;
+				if (renameIndex >= 0) {
+					profiles.RemoveAt(renameIndex);
+					renameIndex = -1;
+				}
 				SaveProfile(pendingProfileName);
 				pendingProfileName = "";
 			}
@@ -468,9 +474,8 @@ namespace NetToolkit
 				return;
 			}
 			menuSaveAs_Click(sender, e);
-			if (pendingProfileName == "") {
-				profiles.RemoveAt(profileCombo.SelectedIndex);
-				profileCombo.Items.RemoveAt(profileCombo.SelectedIndex);
+			if (isInputDialogOpen) {
+				renameIndex = profileCombo.SelectedIndex;
 			}
 		}
 		private void menuNew_Click(object sender, RoutedEventArgs e) 
