@@ -191,7 +191,7 @@ namespace NetToolkit
 		}
 		private bool IsValidIpSettings(string ip, string subnet, string gw) 
 		{
-			if (Regex.Match(ip, ManifestBlobTwo.GetString(237)).Success) {
+			if (Regex.Match(ip, ManifestBlobTwo.GetString(237)).Success && Regex.Match(subnet, ManifestBlobTwo.GetString(237)).Success && (gw == "" || Regex.Match(gw, ManifestBlobTwo.GetString(237)).Success)) {
 				return true;
 			}
 			return false;
