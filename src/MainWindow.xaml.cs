@@ -135,7 +135,7 @@ namespace NetToolkit
 				firstProcess.StartInfo.Arguments = firstCommand;
 				firstProcess.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
 				bool firstStarted = firstProcess.Start();
-				firstProcess.WaitForExit();
+				await Task.Run(new Action(firstProcess.WaitForExit));
 				int firstExitCode = firstProcess.ExitCode;
 				progressBar.Value = 85;
 
@@ -145,7 +145,7 @@ namespace NetToolkit
 				secondProcess.StartInfo.Arguments = secondCommand;
 				secondProcess.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
 				bool secondStarted = secondProcess.Start();
-				secondProcess.WaitForExit();
+				await Task.Run(new Action(secondProcess.WaitForExit));
 				int secondExitCode = secondProcess.ExitCode;
 				progressBar.Value = 100;
 
