@@ -434,7 +434,7 @@ namespace NetToolkit
 		}
 		private void menuSave_Click(object sender, RoutedEventArgs e) 
 		{
-			if (profileCombo.Items.IsEmpty || profileCombo.SelectedIndex < 0) { menuSaveAs_Click(sender, e); return;}
+			if (profileCombo.Items.IsEmpty || profileCombo.SelectedIndex < 0 || adapterCombo.SelectedIndex < 0) { menuSaveAs_Click(sender, e); return;}
 			if (MessageBox.Show(string.Concat(ManifestBlobTwo.GetString(779), ((ComboBoxItem)profileCombo.SelectedItem).Content.ToString(), ManifestBlobTwo.GetString(896)), ManifestBlobTwo.GetString(1066), MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes) 
 			{
 				int index = profileCombo.SelectedIndex;
