@@ -43,9 +43,9 @@ namespace NetToolkit
 			}
 		}
 
-		//adapterName is the adapter's Id: the NetCfgInstanceId of its entry in the network adapters' class key.
+		//adapterId is the NetCfgInstanceId of the adapter's entry in the network adapters' class key.
 		//The adapter restart in ApplyProfileAsync makes the new MAC address take effect.
-		private sealed partial class WifiApplyContext
+		private sealed partial class MacAddressApplyContext
 		{
 			public void Apply()
 			{
@@ -56,12 +56,12 @@ namespace NetToolkit
 					{
 						using (RegistryKey adapterKey = classKey.OpenSubKey(subKeyName))
 						{
-							if ((adapterKey.GetValue("NetCfgInstanceId") as string) != adapterName) {continue;}
+							if ((adapterKey.GetValue("NetCfgInstanceId") as string) != adapterId) {continue;}
 						}
 						using (RegistryKey adapterKey = classKey.OpenSubKey(subKeyName, true))
 						{
 							if (mode == 1) {
-								adapterKey.SetValue("NetworkAddress", wpaKey, RegistryValueKind.String);
+								adapterKey.SetValue("NetworkAddress", macAddress, RegistryValueKind.String);
 							} else {
 								adapterKey.DeleteValue("NetworkAddress", false);
 							}

@@ -84,10 +84,10 @@ namespace NetToolkit
 				string networkID = adapter.Id;
 
 				string ip = "", subnet = "", gw = "";
-				string pdns = "", adns = "", wpaKey = "";
+				string pdns = "", adns = "", macAddress = "";
 				int ipMode = GetSelectedMode(ipStaticRadio, ipDhcpRadio, ipUnchangedRadio);
 				int dnsMode = GetSelectedMode(dnsAutomaticRadio, dnsDhcpRadio, dnsManualRadio);
-				int wifiMode = GetSelectedMode(wpaKeyRadio, wepKeyRadio, openKeyRadio);
+				int macMode = GetSelectedMode(wpaKeyRadio, wepKeyRadio, openKeyRadio);
 				SetControlsEnabled(false);
 
 				startButton.Content = ManifestBlobTwo.GetString(4845);
@@ -114,10 +114,10 @@ namespace NetToolkit
 						throw new Exception();
 					}
 				}
-				if (wifiMode == 1) 
+				if (macMode == 1) 
 				{
-					wpaKey = wpaKeyBox.Text.Replace(ManifestBlobTwo.GetString(5242), string.Empty).Replace(ManifestBlobTwo.GetString(5245), string.Empty).Replace(ManifestBlobTwo.GetString(5248), string.Empty);
-					if (!IsValidWpaKey(wpaKey)) {
+					macAddress = wpaKeyBox.Text.Replace(ManifestBlobTwo.GetString(5242), string.Empty).Replace(ManifestBlobTwo.GetString(5245), string.Empty).Replace(ManifestBlobTwo.GetString(5248), string.Empty);
+					if (!IsValidMacAddress(macAddress)) {
 						MessageBox.Show(this, ManifestBlobTwo.GetString(5251), ManifestBlobTwo.GetString(5421), MessageBoxButton.OK, MessageBoxImage.Error);
 						throw new Exception();
 					}
@@ -126,7 +126,7 @@ namespace NetToolkit
 				progressBar.Value = 30;
 				await Task.WhenAll(ApplyDnsAsync(adapter.Name, dnsMode, pdns, adns));
 				progressBar.Value = 50;
-				await Task.WhenAll(ApplyWifiAsync(networkID, wifiMode, wpaKey));
+				await Task.WhenAll(ApplyMacAddressAsync(networkID, macMode, macAddress));
 				progressBar.Value = 70;
 
 				string firstCommand = string.Concat(ManifestBlobTwo.GetString(5444), adapter.Name, ManifestBlobTwo.GetString(5505));
@@ -181,12 +181,12 @@ namespace NetToolkit
 			context.secondaryDns = secondaryDns;
 			return Task.Run(new Action(context.Apply));
 		}
-		private Task ApplyWifiAsync(string adapterName, int mode, string wpaKey) 
+		private Task ApplyMacAddressAsync(string adapterId, int mode, string macAddress) 
 		{
-			WifiApplyContext context = new WifiApplyContext();
+			MacAddressApplyContext context = new MacAddressApplyContext();
 			context.mode = mode;
-			context.adapterName = adapterName;
-			context.wpaKey = wpaKey;
+			context.adapterId = adapterId;
+			context.macAddress = macAddress;
 			return Task.Run(new Action(context.Apply));
 		}
 		private bool IsValidIpSettings(string ip, string subnet, string gw) 
@@ -203,9 +203,9 @@ namespace NetToolkit
 			}
 			return false;
 		}
-		private bool IsValidWpaKey(string key) 
+		private bool IsValidMacAddress(string macAddress) 
 		{
-			if (key.Length == 0) {
+			if (macAddress.Length == 0) {
 				return false;
 			}
 			return true;
@@ -238,12 +238,12 @@ namespace NetToolkit
 				network = adapters.ElementAt(adapterCombo.SelectedIndex).Id;
 			}
 			string ip = "", subnet = "", gw = "";
-			string pdns = "", adns = "", wpaKey = "";
+			string pdns = "", adns = "", macAddress = "";
 
 			IPv4_and_MAC_Settings.Profile profile;
 			int ipMode = GetSelectedMode(ipStaticRadio, ipDhcpRadio, ipUnchangedRadio);
 			int dnsMode = GetSelectedMode(dnsAutomaticRadio, dnsDhcpRadio, dnsManualRadio);
-			int wifiMode = GetSelectedMode(wpaKeyRadio, wepKeyRadio, openKeyRadio);
+			int macMode = GetSelectedMode(wpaKeyRadio, wepKeyRadio, openKeyRadio);
 			if (ipMode == 1) {
 				ip = ipAddressBox.Text;
 				subnet = subnetMaskBox.Text;
@@ -253,10 +253,10 @@ namespace NetToolkit
 				pdns = primaryDnsBox.Text;
 				adns = secondaryDnsBox.Text;
 			}
-			if (wifiMode == 1) {
-				wpaKey = wpaKeyBox.Text;
+			if (macMode == 1) {
+				macAddress = wpaKeyBox.Text;
 			}
-			profile = new IPv4_and_MAC_Settings.Profile(value, network, ipMode, dnsMode, wifiMode, ip, subnet, gw, pdns, adns, wpaKey);
+			profile = new IPv4_and_MAC_Settings.Profile(value, network, ipMode, dnsMode, macMode, ip, subnet, gw, pdns, adns, macAddress);
 			profiles.Add(profile);
 			SaveProfiles();
 			PopulateProfileCombo();
@@ -320,14 +320,14 @@ namespace NetToolkit
 			int index = profileCombo.SelectedIndex;
 			if (index < 0) {return;}
 			IPv4_and_MAC_Settings.Profile profile = profiles[index];
-			string name = "", network = "", ip = "", subnet = "", gw = "", pdns = "", adns = "", wpaKey = "";
-			int ipMode = 0, dnsMode = 0, wifiMode = 0;
-			profile.ReadAllSettings(out name, out network, out ipMode, out dnsMode, out wifiMode, out ip, out subnet, out gw, out pdns, out adns, out wpaKey);
+			string name = "", network = "", ip = "", subnet = "", gw = "", pdns = "", adns = "", macAddress = "";
+			int ipMode = 0, dnsMode = 0, macMode = 0;
+			profile.ReadAllSettings(out name, out network, out ipMode, out dnsMode, out macMode, out ip, out subnet, out gw, out pdns, out adns, out macAddress);
 			for (int i = 0; i < adapters.Count; i++) 
 			{
 				if (adapters.ElementAt(i).Id == network) 
 				{
-					SetModes(ipMode, dnsMode, wifiMode);
+					SetModes(ipMode, dnsMode, macMode);
 					if (ipMode == 1) {
 						ipAddressBox.Text = ip;
 						subnetMaskBox.Text = subnet;
@@ -337,14 +337,14 @@ namespace NetToolkit
 						primaryDnsBox.Text = pdns;
 						secondaryDnsBox.Text = adns;
 					}
-					if (wifiMode == 1) {
-						wpaKeyBox.Text = wpaKey;
+					if (macMode == 1) {
+						wpaKeyBox.Text = macAddress;
 					}
 					adapterCombo.SelectedIndex = i;
 				}
 			}
 		}
-		private void SetModes(int ipMode, int dnsMode, int wifiMode) 
+		private void SetModes(int ipMode, int dnsMode, int macMode) 
 		{
 			if (ipMode == 1) {ipStaticRadio.IsChecked = true;
 			} else if (ipMode == 2) {ipDhcpRadio.IsChecked = true;
@@ -354,8 +354,8 @@ namespace NetToolkit
 			} else if (dnsMode == 2) {dnsDhcpRadio.IsChecked = true;
 			} else { dnsManualRadio.IsChecked = true;}
 
-			if (wifiMode == 1) {wpaKeyRadio.IsChecked = true;
-			} else if (wifiMode == 2) {wepKeyRadio.IsChecked = true;
+			if (macMode == 1) {wpaKeyRadio.IsChecked = true;
+			} else if (macMode == 2) {wepKeyRadio.IsChecked = true;
 			} else { openKeyRadio.IsChecked = true;}
 		}
 		private void menuSaveAs_Click(object sender, RoutedEventArgs e) 
@@ -877,11 +877,11 @@ namespace NetToolkit
 			public string secondaryDns;
 		}
 
-		private sealed partial class WifiApplyContext
+		private sealed partial class MacAddressApplyContext
 		{
 			public int mode;
-			public string adapterName;
-			public string wpaKey;
+			public string adapterId;
+			public string macAddress;
 		}
 	}
 }

@@ -8,6 +8,7 @@ namespace IPv4_and_MAC_Settings
 	[Serializable]
 	public sealed class Profile
 	{
+		//The profile file keeps the fields by these names: wifiMode and wpaKey hold the MAC address's mode and value.
 		string name;
 		string network;
 		int ipMode;
@@ -20,37 +21,37 @@ namespace IPv4_and_MAC_Settings
 		string adns;
 		string wpaKey;
 
-		public Profile(string name, string network, int ipMode, int dnsMode, int wifiMode, string ip, string subnet, string gw, string pdns, string adns, string wpaKey)
+		public Profile(string name, string network, int ipMode, int dnsMode, int macMode, string ip, string subnet, string gw, string pdns, string adns, string macAddress)
 		{
 			this.name = name;
 			this.network = network;
 			this.ipMode = ipMode;
 			this.dnsMode = dnsMode;
-			this.wifiMode = wifiMode;
+			this.wifiMode = macMode;
 			this.ip = ip;
 			this.subnet = subnet;
 			this.gw = gw;
 			this.pdns = pdns;
 			this.adns = adns;
-			this.wpaKey = wpaKey;
+			this.wpaKey = macAddress;
 		}
 		public string GetProfileName()
 		{
 			return name;
 		}
-		public void ReadAllSettings(out string name, out string network, out int ipMode, out int dnsMode, out int wifiMode, out string ip, out string subnet, out string gw, out string pdns, out string adns, out string wpaKey)
+		public void ReadAllSettings(out string name, out string network, out int ipMode, out int dnsMode, out int macMode, out string ip, out string subnet, out string gw, out string pdns, out string adns, out string macAddress)
 		{
 			name = this.name;
 			network = this.network;
 			ipMode = this.ipMode;
 			dnsMode = this.dnsMode;
-			wifiMode = this.wifiMode;
+			macMode = this.wifiMode;
 			ip = this.ip;
 			subnet = this.subnet;
 			gw = this.gw;
 			pdns = this.pdns;
 			adns = this.adns;
-			wpaKey = this.wpaKey;
+			macAddress = this.wpaKey;
 		}
 		//The modes are named as MainWindow.SetModes shows them on the form.
 		public string BuildSummary()

@@ -37,14 +37,14 @@ namespace NetToolkit.Tests
 				Assert.Equal("Office", loaded[0].GetProfileName());
 				Assert.Equal("Home", loaded[1].GetProfileName());
 
-				string name, network, ip, subnet, gw, pdns, adns, wpaKey;
-				int ipMode, dnsMode, wifiMode;
-				loaded[0].ReadAllSettings(out name, out network, out ipMode, out dnsMode, out wifiMode, out ip, out subnet, out gw, out pdns, out adns, out wpaKey);
+				string name, network, ip, subnet, gw, pdns, adns, macAddress;
+				int ipMode, dnsMode, macMode;
+				loaded[0].ReadAllSettings(out name, out network, out ipMode, out dnsMode, out macMode, out ip, out subnet, out gw, out pdns, out adns, out macAddress);
 				Assert.Equal(new object[] { "Office", "{ADAPTER-1}", 1, 3, 1, "192.168.1.20", "255.255.255.0", "192.168.1.1", "9.9.9.9", "149.112.112.112", "02-11-22-33-44-55" },
-					new object[] { name, network, ipMode, dnsMode, wifiMode, ip, subnet, gw, pdns, adns, wpaKey });
-				loaded[1].ReadAllSettings(out name, out network, out ipMode, out dnsMode, out wifiMode, out ip, out subnet, out gw, out pdns, out adns, out wpaKey);
+					new object[] { name, network, ipMode, dnsMode, macMode, ip, subnet, gw, pdns, adns, macAddress });
+				loaded[1].ReadAllSettings(out name, out network, out ipMode, out dnsMode, out macMode, out ip, out subnet, out gw, out pdns, out adns, out macAddress);
 				Assert.Equal(new object[] { "Home", "{ADAPTER-2}", 2, 2, 2, "", "", "", "", "", "" },
-					new object[] { name, network, ipMode, dnsMode, wifiMode, ip, subnet, gw, pdns, adns, wpaKey });
+					new object[] { name, network, ipMode, dnsMode, macMode, ip, subnet, gw, pdns, adns, macAddress });
 			}
 			finally
 			{
