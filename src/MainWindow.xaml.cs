@@ -549,9 +549,9 @@ namespace NetToolkit
 		{
 			NetworkInterface[] nic = NetworkInterface.GetAllNetworkInterfaces();
 			string physicalAddress = "";
-			foreach (NetworkInterface addr in nic)
+			foreach (NetworkInterface adapter in nic)
 			{
-				physicalAddress = string.Concat(physicalAddress, ManifestBlobTwo.GetString(1754), addr.Name, ManifestBlobTwo.GetString(222), addr.GetPhysicalAddress().ToString());
+				physicalAddress = string.Concat(physicalAddress, ManifestBlobTwo.GetString(1754), adapter.Name, ManifestBlobTwo.GetString(222), adapter.GetPhysicalAddress().ToString());
 			}
 			MessageBoxResult show = MessageBox.Show(physicalAddress, ManifestBlobTwo.GetString(1757), MessageBoxButton.OK);
 		}
@@ -709,19 +709,19 @@ namespace NetToolkit
 			Process process1 = new Process();
 			process1.StartInfo.FileName = ManifestBlobTwo.GetString(2995);
 			process1.StartInfo.Arguments = ManifestBlobTwo.GetString(3006);
-			bool haserror1 = process1.Start();
+			bool started1 = process1.Start();
 			process1.WaitForExit();
 
 			Process process2 = new Process();
 			process2.StartInfo.FileName = ManifestBlobTwo.GetString(2995);
 			process2.StartInfo.Arguments = ManifestBlobTwo.GetString(3049);
-			bool haserror2 = process2.Start();
+			bool started2 = process2.Start();
 			process2.WaitForExit();
 
 			Process process3 = new Process();
 			process3.StartInfo.FileName = ManifestBlobTwo.GetString(2995);
 			process3.StartInfo.Arguments = ManifestBlobTwo.GetString(3110);
-			bool haserror3 = process3.Start();
+			bool started3 = process3.Start();
 			process3.WaitForExit();
 
 			MessageBoxResult msgResetTCP = MessageBox.Show(ManifestBlobTwo.GetString(3171), ManifestBlobTwo.GetString(3329), MessageBoxButton.YesNo, MessageBoxImage.Question);
