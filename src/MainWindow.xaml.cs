@@ -62,10 +62,8 @@ namespace NetToolkit
 			adapters.AddRange(listInterface);
 			foreach(NetworkInterface adapter in adapters) 
 			{
-				ItemCollection item = adapterCombo.Items;
 				string name = string.Concat(adapter.Name, ManifestBlobTwo.GetString(222), adapter.Description);
-				object tag = name;
-				int index = item.Add(tag);
+				int index = adapterCombo.Items.Add(name);
 			}
 		}
 		//***********Button Action Start***************
@@ -122,11 +120,11 @@ namespace NetToolkit
 						throw new Exception();
 					}
 				}
-				await Task.WhenAll(ApplyIpAsync(adapter.Name, ipMode, ip, subnet, gw));
+				await ApplyIpAsync(adapter.Name, ipMode, ip, subnet, gw);
 				progressBar.Value = 30;
-				await Task.WhenAll(ApplyDnsAsync(adapter.Name, dnsMode, pdns, adns));
+				await ApplyDnsAsync(adapter.Name, dnsMode, pdns, adns);
 				progressBar.Value = 50;
-				await Task.WhenAll(ApplyMacAddressAsync(networkID, macMode, macAddress));
+				await ApplyMacAddressAsync(networkID, macMode, macAddress);
 				progressBar.Value = 70;
 
 				string firstCommand = string.Concat(ManifestBlobTwo.GetString(5444), adapter.Name, ManifestBlobTwo.GetString(5505));
@@ -136,7 +134,6 @@ namespace NetToolkit
 				firstProcess.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
 				bool firstStarted = firstProcess.Start();
 				await Task.Run(new Action(firstProcess.WaitForExit));
-				int firstExitCode = firstProcess.ExitCode;
 				progressBar.Value = 85;
 
 				string secondCommand = string.Concat(ManifestBlobTwo.GetString(5444), adapter.Name, ManifestBlobTwo.GetString(5538));
@@ -146,7 +143,6 @@ namespace NetToolkit
 				secondProcess.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
 				bool secondStarted = secondProcess.Start();
 				await Task.Run(new Action(secondProcess.WaitForExit));
-				int secondExitCode = secondProcess.ExitCode;
 				progressBar.Value = 100;
 
 				MessageBoxResult msgStart = MessageBox.Show(this, ManifestBlobTwo.GetString(5569), ManifestBlobTwo.GetString(5658), MessageBoxButton.OK, MessageBoxImage.Information);
@@ -222,12 +218,9 @@ namespace NetToolkit
 
 		//***********Main Function Start***************
 		private int GetSelectedMode(RadioButton rb1, RadioButton rb2, RadioButton rb3) {
-			bool? res = rb1.IsChecked;
-			if (res.GetValueOrDefault()) {return 1;}
-			res = rb2.IsChecked;
-			if (res.GetValueOrDefault()) {return 2;}
-			res = rb3.IsChecked;
-			if (res.GetValueOrDefault()) {return 3;}
+			if (rb1.IsChecked == true) {return 1;}
+			if (rb2.IsChecked == true) {return 2;}
+			if (rb3.IsChecked == true) {return 3;}
 			return 0;
 		}
 		private void SaveProfile(string value) 
