@@ -226,10 +226,7 @@ namespace NetToolkit
 		private void SaveProfile(string value) 
 		{
 			if (adapterCombo.SelectedIndex < 0) {return;}
-			string network = "";
-			foreach (NetworkInterface adapter in adapters) {
-				network = adapters.ElementAt(adapterCombo.SelectedIndex).Id;
-			}
+			string network = adapters.ElementAt(adapterCombo.SelectedIndex).Id;
 			string ip = "", subnet = "", gw = "";
 			string pdns = "", adns = "", macAddress = "";
 
